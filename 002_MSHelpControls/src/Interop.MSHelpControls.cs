@@ -8,6 +8,7 @@ namespace MSHelpControls {
     /// CoClass lets "new HxIndexCtrl()" create HxIndexCtrlClass. The interface carries the same
     /// Guid as that class.
     /// </summary>
+    [ComImport]
     [CoClass(typeof(HxIndexCtrlClass))]
     [Guid("314111C6-A502-11D2-BBCA-00C04F8EC294")]
     public interface HxIndexCtrl : IHxIndexView, IHxIndexViewEvents_Event {
@@ -17,6 +18,7 @@ namespace MSHelpControls {
     /// CoClass lets "new HxTocCtrl()" create HxTocCtrlClass. The interface carries the same Guid as
     /// that class.
     /// </summary>
+    [ComImport]
     [CoClass(typeof(HxTocCtrlClass))]
     [Guid("314111B8-A502-11D2-BBCA-00C04F8EC294")]
     public interface HxTocCtrl : IHxTreeView, IHxTreeViewEvents_Event {
