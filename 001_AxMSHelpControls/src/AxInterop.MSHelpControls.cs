@@ -4,6 +4,88 @@ namespace AxMSHelpControls
     using System.Runtime.InteropServices;
     
     
+    [System.Windows.Forms.AxHost.ClsidAttribute("{314111c6-a502-11d2-bbca-00c04f8ec294}")]
+    public class AxHxIndexCtrl : System.Windows.Forms.AxHost
+    {
+        
+        private MSHelpControls.IHxIndexView ocx;
+        
+        private AxHxIndexCtrlEventMulticaster eventMulticaster;
+        
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        
+        public AxHxIndexCtrl() : 
+                base("314111c6-a502-11d2-bbca-00c04f8ec294")
+        {
+        }
+        
+        public event IHxIndexViewEvents_ItemClickEventHandler ItemClick;
+        
+        public event IHxIndexViewEvents_ItemSelectEventHandler ItemSelect;
+        
+        public virtual void SelectItem(int iItem)
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SelectItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.SelectItem(iItem);
+        }
+        
+        public virtual void ClickItem(int iItem)
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ClickItem", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.ClickItem(iItem);
+        }
+        
+        /// <summary>
+        /// The control's own Refresh, named apart from Control.Refresh.
+        /// </summary>
+        public virtual void CtlRefresh()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CtlRefresh", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.Refresh();
+        }
+        
+        protected override void CreateSink()
+        {
+            this.eventMulticaster = new AxHxIndexCtrlEventMulticaster(this);
+            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(MSHelpControls.IHxIndexViewEvents));
+        }
+        
+        protected override void DetachSink()
+        {
+            this.cookie.Disconnect();
+        }
+        
+        protected override void AttachInterfaces()
+        {
+            this.ocx = ((MSHelpControls.IHxIndexView)(this.GetOcx()));
+        }
+        
+        internal void RaiseOnItemClick(object sender, IHxIndexViewEvents_ItemClickEvent e)
+        {
+            if ((this.ItemClick != null))
+            {
+                this.ItemClick(sender, e);
+            }
+        }
+        
+        internal void RaiseOnItemSelect(object sender, IHxIndexViewEvents_ItemSelectEvent e)
+        {
+            if ((this.ItemSelect != null))
+            {
+                this.ItemSelect(sender, e);
+            }
+        }
+    }
+    
     /// <summary>
     /// Receives the COM control's index-view events through the IHxIndexViewEvents sink interface
     /// and re-raises each one on the wrapper. ClassInterfaceType.None exposes only that sink
@@ -43,4 +125,54 @@ namespace AxMSHelpControls
     public delegate void IHxTreeViewEvents_NodeClickEventHandler(object sender, IHxTreeViewEvents_NodeClickEvent e);
     
     public delegate void IHxTreeViewEvents_NodeRightClickEventHandler(object sender, IHxTreeViewEvents_NodeRightClickEvent e);
+    
+    public class IHxIndexViewEvents_ItemClickEvent
+    {
+        
+        public int iItem;
+        
+        public IHxIndexViewEvents_ItemClickEvent(int iItem)
+        {
+            this.iItem = iItem;
+        }
+    }
+    
+    public class IHxIndexViewEvents_ItemSelectEvent
+    {
+        
+        public int iItem;
+        
+        public IHxIndexViewEvents_ItemSelectEvent(int iItem)
+        {
+            this.iItem = iItem;
+        }
+    }
+    
+    public class IHxTreeViewEvents_NodeClickEvent
+    {
+        
+        public int hNode;
+        
+        public IHxTreeViewEvents_NodeClickEvent(int hNode)
+        {
+            this.hNode = hNode;
+        }
+    }
+    
+    public class IHxTreeViewEvents_NodeRightClickEvent
+    {
+        
+        public int hNode;
+        
+        public int x;
+        
+        public int y;
+        
+        public IHxTreeViewEvents_NodeRightClickEvent(int hNode, int x, int y)
+        {
+            this.hNode = hNode;
+            this.x = x;
+            this.y = y;
+        }
+    }
 }
