@@ -118,6 +118,104 @@ namespace AxMSHelpControls
         }
     }
     
+    [System.Windows.Forms.AxHost.ClsidAttribute("{314111b8-a502-11d2-bbca-00c04f8ec294}")]
+    public class AxHxTocCtrl : System.Windows.Forms.AxHost
+    {
+        
+        private MSHelpControls.IHxTreeView ocx;
+        
+        private AxHxTocCtrlEventMulticaster eventMulticaster;
+        
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        
+        public AxHxTocCtrl() : 
+                base("314111b8-a502-11d2-bbca-00c04f8ec294")
+        {
+        }
+        
+        public event IHxTreeViewEvents_NodeClickEventHandler NodeClick;
+        
+        public event IHxTreeViewEvents_NodeRightClickEventHandler NodeRightClick;
+        
+        public virtual void Synchronize(string bstrURL)
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Synchronize", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.Synchronize(bstrURL);
+        }
+        
+        public virtual void CtlRefresh()
+        {
+            if ((this.ocx == null))
+            {
+                throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CtlRefresh", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
+            }
+            this.ocx.Refresh();
+        }
+        
+        protected override void CreateSink()
+        {
+            this.eventMulticaster = new AxHxTocCtrlEventMulticaster(this);
+            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(MSHelpControls.IHxTreeViewEvents));
+        }
+        
+        protected override void DetachSink()
+        {
+            this.cookie.Disconnect();
+        }
+        
+        protected override void AttachInterfaces()
+        {
+            this.ocx = ((MSHelpControls.IHxTreeView)(this.GetOcx()));
+        }
+        
+        internal void RaiseOnNodeClick(object sender, IHxTreeViewEvents_NodeClickEvent e)
+        {
+            if ((this.NodeClick != null))
+            {
+                this.NodeClick(sender, e);
+            }
+        }
+        
+        internal void RaiseOnNodeRightClick(object sender, IHxTreeViewEvents_NodeRightClickEvent e)
+        {
+            if ((this.NodeRightClick != null))
+            {
+                this.NodeRightClick(sender, e);
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Receives the contents control's tree-view events and re-raises each one on the wrapper,
+    /// as AxHxIndexCtrlEventMulticaster does for the index control.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxHxTocCtrlEventMulticaster : MSHelpControls.IHxTreeViewEvents
+    {
+        
+        private AxHxTocCtrl parent;
+        
+        public AxHxTocCtrlEventMulticaster(AxHxTocCtrl parent)
+        {
+            this.parent = parent;
+        }
+        
+        public virtual void NodeClick(int hNode)
+        {
+            IHxTreeViewEvents_NodeClickEvent e = new IHxTreeViewEvents_NodeClickEvent(hNode);
+            this.parent.RaiseOnNodeClick(parent, e);
+        }
+        
+        public virtual void NodeRightClick(int hNode, int x, int y)
+        {
+            IHxTreeViewEvents_NodeRightClickEvent e = new IHxTreeViewEvents_NodeRightClickEvent(hNode, x, y);
+            this.parent.RaiseOnNodeRightClick(parent, e);
+        }
+    }
+    
     public delegate void IHxIndexViewEvents_ItemClickEventHandler(object sender, IHxIndexViewEvents_ItemClickEvent e);
     
     public delegate void IHxIndexViewEvents_ItemSelectEventHandler(object sender, IHxIndexViewEvents_ItemSelectEvent e);
