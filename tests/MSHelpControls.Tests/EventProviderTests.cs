@@ -6,8 +6,6 @@ using HelpControlStubs;
 using MSHelpControls;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class EventProviderTests
 {
     // The runtime's part: the provider named by ComEventInterface, made with the control as container.
