@@ -23,7 +23,7 @@ namespace HelpControlStubs
         
         private Guid iid;
         
-        private Dictionary<int, object> sinks = new Dictionary<int, object>();
+        private SortedDictionary<int, object> sinks = new SortedDictionary<int, object>();
         
         private int lastCookie;
         
