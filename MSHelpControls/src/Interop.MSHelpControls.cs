@@ -141,7 +141,7 @@ namespace MSHelpControls {
             // g names the outgoing interface whose connection point is looked up. If
             // FindConnectionPoint fails, the resulting COMException leaves m_ConnectionPoint null,
             // so the next add runs Init again.
-            System.Guid g = new System.Guid(new byte[] {0xdf, 0x11, 0x41, 0x31, 2, 0xa5, 210, 0x11, 0xbb, 0xca, 0, 0xc0, 0x4f, 0x8e, 0xc2, 0x94});
+            System.Guid g = typeof(IHxIndexViewEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmpConnectionPoint);
             this.m_ConnectionPoint = tmpConnectionPoint;
             // The sink list is created only here, so it exists exactly while a connection point is
@@ -357,7 +357,7 @@ namespace MSHelpControls {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
             // g names the outgoing interface for tree events. Failure handling matches the index
             // provider's Init.
-            System.Guid g = new System.Guid(new byte[] {0xbb, 0x11, 0x41, 0x31, 2, 0xa5, 210, 0x11, 0xbb, 0xca, 0, 0xc0, 0x4f, 0x8e, 0xc2, 0x94});
+            System.Guid g = typeof(IHxTreeViewEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmpConnectionPoint);
             this.m_ConnectionPoint = tmpConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
